@@ -1,5 +1,4 @@
-// A plain stand-in for the Unity engine, which can't run here: only the members that
-// the scripts, the example and the tests call.
+// A plain stand-in for the Unity engine, which can't run here: only the members called.
 using System;
 using System.IO;
 using System.Threading.Tasks;
@@ -12,7 +11,6 @@ namespace UnityEngine
     {
         bool destroyed;
 
-        // Destroys obj after t seconds of game time, which runs at Time.timeScale.
         public static void Destroy(Object obj, float t)
         {
             Task.Delay(TimeSpan.FromSeconds(t / Time.timeScale)).ContinueWith(_ => obj.destroyed = true);
@@ -39,7 +37,6 @@ namespace UnityEngine
 
     public static class Resources
     {
-        // Reads Resources/<path>.txt under the current directory.
         public static Object Load(string path)
         {
             path = Path.Combine("Resources", path + ".txt");

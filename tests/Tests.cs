@@ -9,7 +9,7 @@ public class Tests
     static LpdSerializer Load()
     {
         Directory.CreateDirectory("Resources");
-        File.WriteAllText("Resources/nivel.txt", "vidas:3\nhora:12:30\n");
+        File.WriteAllText("Resources/nivel.txt", "vidas:3\nVelocidad:5\nhora:12:30\n");
         LpdSerializer level = new LpdSerializer("nivel");
         Assert.True(level.LoadFileData());
         return level;
@@ -40,6 +40,7 @@ public class Tests
     {
         LpdSerializer level = Load();
         Assert.Equal("3", level.getByPath("VIDAS"));
+        Assert.Equal("5", level.getByPath("velocidad"));
         Assert.Equal("12:30", level.getByPath("hora"));
         Assert.Equal("x", level.getByPath("nada", "x"));
         Assert.Null(level.getByPath("nada"));
@@ -47,18 +48,23 @@ public class Tests
     }
 
     [Fact]
-    public void SaveByPathValueIsReadBack()
+    public void SaveByPathNewestValueIsReadBack()
     {
         LpdSerializer level = Load();
-        level.SaveByPath("Nuevo", "7");
-        Assert.Equal("7", level.getByPath("nuevo"));
+        level.SaveByPath("vidas", "4");
+        Assert.Equal("4", level.getByPath("vidas"));
+        level.SaveByPath("Vidas", "5");
+        Assert.Equal("5", level.getByPath("vidas"));
     }
 
     [Fact]
-    public void ResetDataLeavesOnlyDefaults()
+    public void ResetDataLeavesOnlyDefaultsUntilLoadedAgain()
     {
         LpdSerializer level = Load();
+        Assert.False(level.LoadFileData());
         level.ResetData();
         Assert.Equal("x", level.getByPath("vidas", "x"));
+        Assert.True(level.LoadFileData());
+        Assert.Equal("3", level.getByPath("vidas"));
     }
 }

@@ -14,7 +14,7 @@ public class LpdSerializer
 
     public bool LoadFileData()
     {
-        // Data already loaded, or emptied by ResetData, is never reloaded from the resource.
+        // Data already loaded is not loaded again.
         if (this.FileData != null)
             return false;
 
@@ -47,7 +47,7 @@ public class LpdSerializer
     public string getByPath(string path,string isnull)
     {
         CheckPath(path);
-        // Keys are looked up in lowercase, so a stored key with capitals never matches.
+        // Keys are compared in lowercase.
         string s = path.ToLower();
         if (this.FileData != null)
         {
@@ -55,14 +55,14 @@ public class LpdSerializer
             {
             string[] parts = this.FileData.Split('\n');
             string find = s;
-            for (int i = 0; i < parts.Length; i++)
+            for (int i = parts.Length - 1; i >= 0; i--)
             {
                 if (parts[i].Contains(":"))
                 {
-                    // Matches only the text before the first colon, and the first matching line
-                    // wins, so a key saved twice keeps its older value. The value keeps any later
+                    // Matches only the text before the first colon, and the last matching line
+                    // wins, so a key saved again gets its newest value. The value keeps any later
                     // colons.
-                    if (parts[i].Substring(0, parts[i].IndexOf(":")) == find)
+                    if (parts[i].Substring(0, parts[i].IndexOf(":")).ToLower() == find)
                     {
                         return parts[i].Substring(parts[i].IndexOf(":")+1);
                     }
@@ -82,13 +82,13 @@ public class LpdSerializer
 
     public void ResetData()
     {
-        FileData = string.Empty;
+        FileData = null;
     }
 
     public void SaveByPath(string path,string ToSave)
     {
         CheckPath(path);
-        // Appending, not replacing, relies on the first-match lookup.
+        // Appending, not replacing, relies on the last-match lookup.
         this.FileData += path.ToLower() + ":" + ToSave + '\n';
     }
 
