@@ -53,7 +53,7 @@ public class LpdSerializer
         {
             if (FileData.Length>0)
             {
-            string[] parts = this.FileData.Split('\n');
+            string[] parts = this.FileData.Split(new[] { "\r\n", "\n" }, StringSplitOptions.None);
             string find = s;
             for (int i = parts.Length - 1; i >= 0; i--)
             {
