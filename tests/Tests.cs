@@ -9,7 +9,7 @@ public class Tests
     static LpdSerializer Load()
     {
         Directory.CreateDirectory("Resources");
-        File.WriteAllText("Resources/nivel.txt", "vidas:3\nVelocidad:5\nhora:12:30\n");
+        File.WriteAllText("Resources/nivel.txt", "vidas:3\nVelocidad:5\nhora:12:30");
         LpdSerializer level = new LpdSerializer("nivel");
         Assert.True(level.LoadFileData());
         return level;
@@ -53,6 +53,7 @@ public class Tests
         LpdSerializer level = Load();
         level.SaveByPath("vidas", "4");
         Assert.Equal("4", level.getByPath("vidas"));
+        Assert.Equal("12:30", level.getByPath("hora"));
         level.SaveByPath("Vidas", "5");
         Assert.Equal("5", level.getByPath("vidas"));
     }

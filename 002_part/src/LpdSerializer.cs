@@ -89,7 +89,7 @@ public class LpdSerializer
     {
         CheckPath(path);
         // Appending, not replacing, relies on the last-match lookup.
-        this.FileData += path.ToLower() + ":" + ToSave + '\n';
+        this.FileData += '\n' + path.ToLower() + ":" + ToSave;
     }
 
     private string FileName;
